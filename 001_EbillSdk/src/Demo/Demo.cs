@@ -195,11 +195,12 @@ namespace EbillSdk.Demo
         }
 
         /// <summary>
-        /// The endpoint, user id and key are passed straight to DefaultEbillClient.
+        /// The endpoint comes from the EbillAppUrl appSetting when it is set; the user id and key are
+        /// passed straight to DefaultEbillClient.
         /// </summary>
         public static IEbillClient GetClient() {
 
-            string appUrl = "http://ebill.example:8181/api/process";
+            string appUrl = System.Configuration.ConfigurationManager.AppSettings["EbillAppUrl"] ?? "http://ebill.example:8181/api/process";
             string userId = "YOUR_USER_ID";
             string key = "YOUR_KEY";
 

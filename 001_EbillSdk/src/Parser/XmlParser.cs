@@ -21,14 +21,13 @@ namespace EbillSdk.Parser
 
         /// <summary>
         /// The root element name is read from the body, so the serializer accepts whatever root the
-        /// reply uses. Serializers are cached per type name in a static dictionary, so the root
-        /// name from the first body parsed for a type is fixed for every later call on that type.
+        /// reply uses. Serializers are cached per type name and root name in a static dictionary.
         /// </summary>
         public T Parse<T>(string body)
         {
             Type type = typeof(T);
             string rootName = this.GetRootElement(body);
-            string typeName = type.FullName;
+            string typeName = type.FullName + "/" + rootName;
             XmlSerializer xmlSerializer = null;
             if (!parsers.TryGetValue(typeName, out xmlSerializer) || xmlSerializer == null)
             {
@@ -58,7 +57,7 @@ namespace EbillSdk.Parser
         public Object Parse(string body, Type type)
         {
             string rootName = this.GetRootElement(body);
-            string typeName = type.FullName;
+            string typeName = type.FullName + "/" + rootName;
             XmlSerializer xmlSerializer = null;
             if (!parsers.TryGetValue(typeName, out xmlSerializer) || xmlSerializer == null)
             {

@@ -1,0 +1,94 @@
+namespace EbillSdk.BizData.Request
+{
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Text;
+    using System.Xml;
+
+    /// <summary>
+    /// 电子运单打印请求
+    /// </summary>
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "", IsNullable = true)]
+    [System.SerializableAttribute()]
+    public partial class PrintRequest
+    {
+
+        private string deliveryConfirmField;
+
+        private List<PrintDetail> EDIPrintDetailListField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified, Order = 0)]
+        public string deliveryConfirm {
+            get {
+                return this.deliveryConfirmField;
+            }
+            set {
+                this.deliveryConfirmField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute("EDIPrintDetailList", Form = System.Xml.Schema.XmlSchemaForm.Unqualified, Order = 1)]
+        public List<PrintDetail> EDIPrintDetailList {
+            get {
+                return this.EDIPrintDetailListField;
+            }
+            set {
+                this.EDIPrintDetailListField = value;
+            }
+        }
+
+        private static System.Xml.Serialization.XmlSerializer serializer;
+
+        private static System.Xml.Serialization.XmlSerializer Serializer
+        {
+            get
+            {
+                if ((serializer == null))
+                {
+                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(PrintRequest));
+                }
+                return serializer;
+            }
+        }
+
+        #region Serialize/Deserialize()
+        /// <summary>
+        /// 序列化当前对象的 XML 文档。
+        /// </summary>
+        /// <param name="encoding">序列化时采用的字符编码。</param>
+        public virtual string Serialize(System.Text.Encoding encoding)
+        {
+            using (MemoryStream memoryStream = new MemoryStream())
+            {
+                System.Xml.XmlWriterSettings _XmlWriterSettings = new System.Xml.XmlWriterSettings();
+                _XmlWriterSettings.Encoding = encoding;
+                Serializer.Serialize(System.Xml.XmlWriter.Create(memoryStream, _XmlWriterSettings), this);
+                memoryStream.Seek(0, SeekOrigin.Begin);
+                using (StreamReader streamReader = new StreamReader(memoryStream))
+                {
+                    return streamReader.ReadToEnd();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 序列化当前对象
+        /// </summary>
+        public virtual string Serialize()
+        {
+            return this.Serialize(Encoding.UTF8);
+        }
+
+        /// <summary>
+        /// 反序列化当前对象
+        /// </summary>
+        public static PrintRequest Deserialize(string xml)
+        {
+            using (StringReader stringReader = new StringReader(xml))
+            {
+                return ((PrintRequest)(Serializer.Deserialize(XmlReader.Create(stringReader))));
+            }
+        }
+        #endregion
+    }
+}
