@@ -21,6 +21,7 @@ namespace FastReportNet
             m_AggregatedTable = new DataTable(name);
             DataColumnCollection columns = m_AggregatedTable.Columns;
             columns.CollectionChanged += ColumnsCollection_Changed;
+            ColumnsCollection_Changed(columns, null);
         }
         
         public ReportDataTable(DataTable table)
@@ -28,6 +29,7 @@ namespace FastReportNet
             m_AggregatedTable = table;
             DataColumnCollection columns = m_AggregatedTable.Columns;
             columns.CollectionChanged += ColumnsCollection_Changed;
+            ColumnsCollection_Changed(columns, null);
         }
 
         /// <summary>
@@ -45,8 +47,8 @@ namespace FastReportNet
         }
 
         /// <summary>
-        /// This is the only place Fields and FieldsCount are filled, so both stay unset until the
-        /// column collection raises a change. Captions are joined with a trailing newline each:
+        /// Fills Fields and FieldsCount when the wrapper is built and whenever the column collection
+        /// raises a change. Captions are joined with a trailing newline each:
         /// captions "Id" and "Name" give "Id\nName\n" and a count of 2.
         /// </summary>
         private void ColumnsCollection_Changed(object sender, System.ComponentModel.CollectionChangeEventArgs e)

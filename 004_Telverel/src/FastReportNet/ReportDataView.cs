@@ -18,10 +18,11 @@ namespace FastReportNet
 
         public ReportDataView(string name)
         {
-            m_AggregatedView = new DataView();
+            m_AggregatedView = new DataView(new DataTable(name));
             TableName = name;
             DataColumnCollection columns = m_AggregatedView.Table.Columns;
             columns.CollectionChanged += ColumnsCollection_Changed;
+            ColumnsCollection_Changed(columns, null);
         }
 
         public ReportDataView(DataView view)
@@ -34,6 +35,7 @@ namespace FastReportNet
             // the table's columns whatever the view filters.
             DataColumnCollection columns = m_AggregatedView.Table.Columns;
             columns.CollectionChanged += ColumnsCollection_Changed;
+            ColumnsCollection_Changed(columns, null);
         }
 
         public ReportDataView(string name, DataTable parent_table)
@@ -42,6 +44,7 @@ namespace FastReportNet
             TableName = name;
             DataColumnCollection columns = m_AggregatedView.Table.Columns;
             columns.CollectionChanged += ColumnsCollection_Changed;
+            ColumnsCollection_Changed(columns, null);
         }
 
         /// <summary>
@@ -54,6 +57,7 @@ namespace FastReportNet
             TableName = name;
             DataColumnCollection columns = m_AggregatedView.Table.Columns;
             columns.CollectionChanged += ColumnsCollection_Changed;
+            ColumnsCollection_Changed(columns, null);
         }
 
         public static implicit operator ReportDataView(DataView val)
@@ -72,7 +76,7 @@ namespace FastReportNet
 
         /// <summary>
         /// Fields lists every table column caption, one per line with a trailing newline, and
-        /// FieldsCount counts them. Both stay unset until the column collection raises a change.
+        /// FieldsCount counts them. Both are filled when the wrapper is built and on every change.
         /// </summary>
         private void ColumnsCollection_Changed(object sender, System.ComponentModel.CollectionChangeEventArgs e)
         {

@@ -1754,15 +1754,15 @@ namespace Telverel.Print.DAL
             string composite_status = "  IIF(composite_status='1001',' 未付款、未发货',IIF(composite_status='1002',' 未付款、已发货',IIF(composite_status='1003',' 已付款、未发货',' 已付款、已发货'))) as composite_status";
 
             strSql.Append(string.Format(@" select  top {4} order_sn,isPrint,shipping_name,invoice_no,username,goods_amount,order_amount,shipping_fee,consignee,shipping_time,country,province,city,district,address,zipcode,tel,mobile,{3},{0},{1},{2},pay_time,postscript 
-               from order_info where order_sn not in  (select top {5} order_sn     ",
-        order_status, pay_status, shipping_status, composite_status, PageSize.ToString(), PageSize * IndexPage));
+               from order_info where {6} order_sn not in  (select top {5} order_sn     ",
+        order_status, pay_status, shipping_status, composite_status, PageSize.ToString(), PageSize * IndexPage, strWhere.Trim() != "" ? "(" + strWhere + ") and " : ""));
 
             strSql.Append(" FROM order_info ");
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" where " + strWhere);
             }
-            strSql.Append("   order by order_sn desc) order by order_sn  ");
+            strSql.Append("   order by order_sn) order by order_sn  ");
             return DbHelperOleDb.Query(strSql.ToString());
         }
 
@@ -2139,6 +2139,10 @@ namespace Telverel.Print.DAL
                     cmd += string.Format(" and a.order_sn in ({0})", order_sn);
                 else
                     cmd += string.Format(" and  a.order_sn='{0}')", order_sn);
+            }
+            if (WhereSql.Trim() != "")
+            {
+                cmd += " and " + WhereSql;
             }
             cmd += " order by a.invoice_no ";
             return DbHelperOleDb.frxQuery(cmd.ToString(), DataTableName);
