@@ -161,3 +161,47 @@ CREATE TABLE [order_goods] (
     [Ogm3] VARCHAR(255),
     [Ogm4] VARCHAR(255)
 );
+
+CREATE TABLE [SendModel] (
+    [SMid] VARCHAR(255) PRIMARY KEY,
+    [ModelName] VARCHAR(255),
+    [ModelFileName] VARCHAR(255),
+    [ModelPrefix] VARCHAR(255),
+    [Sequence] VARCHAR(255),
+    [PrintType] INTEGER,
+    [IsTag] INTEGER,
+    [KeyCode] VARCHAR(255)
+);
+
+CREATE TABLE [payment] (
+    [pay_id] INTEGER PRIMARY KEY,
+    [pay_code] VARCHAR(255),
+    [pay_name] VARCHAR(255),
+    [pay_fee] DOUBLE,
+    [pay_desc] VARCHAR(255),
+    [pay_order] INTEGER,
+    [pay_config] VARCHAR(255),
+    [enabled] INTEGER,
+    [is_cod] INTEGER,
+    [is_online] INTEGER
+);
+
+CREATE TABLE [shipping] (
+    [shipping_id] INTEGER PRIMARY KEY,
+    [shipping_code] VARCHAR(255),
+    [shipping_name] VARCHAR(255),
+    [shipping_desc] VARCHAR(255),
+    [insure] VARCHAR(255),
+    [ModelName] VARCHAR(255),
+    [ModelFileName] VARCHAR(255),
+    [ModelPrefix] VARCHAR(255),
+    [Sequen] VARCHAR(255),
+    [SMid] VARCHAR(255),
+    [Sequence] VARCHAR(255),
+    [fhdName] VARCHAR(255),
+    [fdhTitle] VARCHAR(255),
+    [m1] VARCHAR(255),
+    [m2] VARCHAR(255),
+    [m3] VARCHAR(255),
+    [KeyCode] VARCHAR(255)
+);

@@ -397,7 +397,7 @@ namespace Telverel.Print.BLL
         /// </summary>
         public List<Telverel.Print.Model.order_info> GetOrderModelList(string order_sn)
         {
-            return DataTableToList(dal.GetOrderList(order_sn).Tables[0]);
+            return DataTableToList(dal.GetList(order_sn != "" ? "order_sn in (" + order_sn + ")" : "").Tables[0]);
         }
         /// <summary>
         /// 获得订单列表

@@ -13,25 +13,12 @@ using Microsoft.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
-    public enum OleDbType
-    {
-        Integer = 3,
-        Double = 5,
-        Decimal = 14,
-        Date = 7,
-        VarChar = 200
-    }
-
     public sealed class OleDbParameter
     {
-        public OleDbParameter(string name, OleDbType type)
+        public OleDbParameter(string name, object value)
         {
             ParameterName = name;
-        }
-
-        public OleDbParameter(string name, OleDbType type, int size)
-        {
-            ParameterName = name;
+            Value = value;
         }
 
         public string ParameterName { get; set; }
@@ -168,11 +155,6 @@ namespace System.Data.OleDb
         public OleDbDataAdapter(OleDbCommand command)
         {
             this.command = command;
-        }
-
-        public OleDbDataAdapter(string commandText, OleDbConnection connection)
-        {
-            command = new OleDbCommand(commandText, connection);
         }
 
         /// <summary>

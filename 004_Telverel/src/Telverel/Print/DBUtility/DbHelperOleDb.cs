@@ -31,20 +31,21 @@ namespace Telverel.Print.DBUtility
 		/// <summary>
 		/// 查询返回的计数大于零时为真
 		/// </summary>
-		public static bool Exists(string strSql)
+		public static bool Exists(string strSql, params OleDbParameter[] cmdParms)
 		{
-			object obj = GetSingle(strSql);
+			object obj = GetSingle(strSql, cmdParms);
 			return obj != null && obj != DBNull.Value && int.Parse(obj.ToString()) > 0;
 		}
 
 		/// <summary>
-		/// 执行SQL语句，返回影响的记录数
+		/// 执行SQL语句（参数按位置绑定），返回影响的记录数
 		/// </summary>
-		public static int ExecuteSql(string SQLString)
+		public static int ExecuteSql(string SQLString, params OleDbParameter[] cmdParms)
 		{
 			using (OleDbConnection connection = new OleDbConnection(connectionString))
 			using (OleDbCommand cmd = new OleDbCommand(SQLString, connection))
 			{
+				cmd.Parameters.AddRange(cmdParms);
 				connection.Open();
 				return cmd.ExecuteNonQuery();
 			}
@@ -53,11 +54,13 @@ namespace Telverel.Print.DBUtility
 		/// <summary>
 		/// 执行查询语句，返回DataSet
 		/// </summary>
-		public static DataSet Query(string SQLString)
+		public static DataSet Query(string SQLString, params OleDbParameter[] cmdParms)
 		{
 			using (OleDbConnection connection = new OleDbConnection(connectionString))
-			using (OleDbDataAdapter command = new OleDbDataAdapter(SQLString, connection))
+			using (OleDbCommand cmd = new OleDbCommand(SQLString, connection))
+			using (OleDbDataAdapter command = new OleDbDataAdapter(cmd))
 			{
+				cmd.Parameters.AddRange(cmdParms);
 				DataSet ds = new DataSet();
 				connection.Open();
 				command.Fill(ds, "ds");
@@ -75,11 +78,12 @@ namespace Telverel.Print.DBUtility
 			return new FastReportNet.ReportDataTable(table);
 		}
 
-		private static object GetSingle(string SQLString)
+		private static object GetSingle(string SQLString, params OleDbParameter[] cmdParms)
 		{
 			using (OleDbConnection connection = new OleDbConnection(connectionString))
 			using (OleDbCommand cmd = new OleDbCommand(SQLString, connection))
 			{
+				cmd.Parameters.AddRange(cmdParms);
 				connection.Open();
 				return cmd.ExecuteScalar();
 			}
