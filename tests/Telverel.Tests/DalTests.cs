@@ -13,7 +13,7 @@ namespace Telverel.Tests
         private readonly Telverel.Print.DAL.order_info orders = new Telverel.Print.DAL.order_info();
         private readonly Telverel.Print.DAL.order_goods orderGoods = new Telverel.Print.DAL.order_goods();
 
-        public static M.order_info Order(string id, string sn, int shippingStatus = 0)
+        internal static M.order_info Order(string id, string sn, int shippingStatus = 0)
         {
             return new M.order_info
             {
@@ -23,7 +23,7 @@ namespace Telverel.Tests
             };
         }
 
-        public static void AddShop()
+        internal static void AddShop()
         {
             new Telverel.Print.DAL.UrlList().Add(new M.UrlList { UrlID = "shop1", WebSite = "示例商城", Url = "http://shop.example/", consignee = "张三", mobile = "1388888000", province = "北京", city = "北京", address = "样例街1号楼", Unit = "示例公司" });
         }
