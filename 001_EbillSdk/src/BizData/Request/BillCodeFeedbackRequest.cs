@@ -1,9 +1,7 @@
 namespace EbillSdk.BizData.Request
 {
     using System.Collections.Generic;
-    using System.IO;
     using System.Text;
-    using System.Xml;
 
     /// <summary>
     /// 单号反馈请求
@@ -25,38 +23,16 @@ namespace EbillSdk.BizData.Request
             }
         }
 
-        private static System.Xml.Serialization.XmlSerializer serializer;
-
-        private static System.Xml.Serialization.XmlSerializer Serializer
-        {
-            get
-            {
-                if ((serializer == null))
-                {
-                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(BillCodeFeedbackRequest));
-                }
-                return serializer;
-            }
-        }
+        private static readonly System.Xml.Serialization.XmlSerializer Serializer = new System.Xml.Serialization.XmlSerializer(typeof(BillCodeFeedbackRequest));
 
         #region Serialize/Deserialize()
         /// <summary>
         /// 序列化当前对象的 XML 文档。
         /// </summary>
         /// <param name="encoding">序列化时采用的字符编码。</param>
-        public virtual string Serialize(System.Text.Encoding encoding)
+        public virtual string Serialize(Encoding encoding)
         {
-            using (MemoryStream memoryStream = new MemoryStream())
-            {
-                System.Xml.XmlWriterSettings _XmlWriterSettings = new System.Xml.XmlWriterSettings();
-                _XmlWriterSettings.Encoding = encoding;
-                Serializer.Serialize(System.Xml.XmlWriter.Create(memoryStream, _XmlWriterSettings), this);
-                memoryStream.Seek(0, SeekOrigin.Begin);
-                using (StreamReader streamReader = new StreamReader(memoryStream))
-                {
-                    return streamReader.ReadToEnd();
-                }
-            }
+            return XmlBizData.Serialize(Serializer, this, encoding);
         }
 
         /// <summary>
@@ -72,10 +48,7 @@ namespace EbillSdk.BizData.Request
         /// </summary>
         public static BillCodeFeedbackRequest Deserialize(string xml)
         {
-            using (StringReader stringReader = new StringReader(xml))
-            {
-                return ((BillCodeFeedbackRequest)(Serializer.Deserialize(XmlReader.Create(stringReader))));
-            }
+            return XmlBizData.Deserialize<BillCodeFeedbackRequest>(Serializer, xml);
         }
         #endregion
     }
