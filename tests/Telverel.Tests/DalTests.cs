@@ -101,6 +101,16 @@ namespace Telverel.Tests
             Assert.True(orders.UpdateOrder_snWhere1(new M.order_info { order_sn = "S2", to_buyer = "留言" }));
             Assert.Equal("留言", orders.GetModel("2").to_buyer);
             Assert.False(orders.UpdateOrder_snWhere1(new M.order_info { order_sn = "S9", to_buyer = "x" }));
+            M.order_info quoted = Order("6", "S6");
+            quoted.consignee = "O'Brien";
+            orders.Add(quoted);
+            quoted.address = "1 Queen's Rd";
+            Assert.True(orders.Update(quoted));
+            Assert.True(orders.UpdateOrder_snWhere(new M.order_info { order_sn = "S6", postscript = "don't ring" }));
+            Assert.True(orders.UpdateOrder_snWhere1(new M.order_info { order_sn = "S6", to_buyer = "it's fragile" }));
+            M.order_info read = orders.GetModel("6");
+            Assert.Equal(new[] { "O'Brien", "1 Queen's Rd", "don't ring", "it's fragile" }, new[] { read.consignee, read.address, read.postscript, read.to_buyer });
+            Assert.True(orders.Delete("6"));
 
             Assert.True(orders.Delete("1"));
             Assert.False(orders.Delete("1"));
@@ -142,6 +152,7 @@ namespace Telverel.Tests
 
             DataRow xls = Assert.Single(orders.GetListViewtoXls("a.order_sn='S1'").Tables[0].Rows.Cast<DataRow>());
             Assert.Equal("书", xls["xlsgoods_name"]);
+            Assert.Equal("S1", Assert.Single(orders.GetListViewtoXls("").Tables[0].Rows.Cast<DataRow>())["order_sn"]);
         }
 
         [Fact]

@@ -23,7 +23,7 @@ namespace ShopAssis.TextLib
 			//按照绝对路径和相对路径两种情况分别进行处理
 			string resurl=urlpath;
 			//绝对路径则需要保留domain
-			if(!resurl.StartsWith("http://"))
+			if(!resurl.ToLower().StartsWith("http://") && !resurl.ToLower().StartsWith("https://"))
 			{
 				resurl=CombineUrl(GetUrlPath(baseurl),resurl);
 			}
@@ -96,7 +96,7 @@ namespace ShopAssis.TextLib
 			//如果第二个路径是根目录开始,则去除第一个路径的目录部分
 			if(path2.StartsWith("/") && path1.Length>7)
 			{
-				int index=path1.IndexOf("/",7);
+				int index=path1.IndexOf("/",path1.ToLower().StartsWith("https://")?8:7);
 				if(index>7)
 					path1 = path1.Substring(0, index);
 			}
@@ -111,7 +111,7 @@ namespace ShopAssis.TextLib
 		public static string FormalUrl(string url)
 		{
 			string retstr=url;
-			if(!retstr.ToLower().StartsWith("http://"))
+			if(!retstr.ToLower().StartsWith("http://") && !retstr.ToLower().StartsWith("https://"))
 			{
 				retstr="http://"+retstr;
 			}
@@ -163,9 +163,9 @@ namespace ShopAssis.TextLib
 				foreach(string query in queryPart)
 				{
 					string[] keyValue = query.Split('=');
-					if(keyValue.Length == 2 && keyValue[0] != queryKey)
+					if(query != "" && keyValue[0] != queryKey)
 					{
-						querys.Add(keyValue[0] + "=" + keyValue[1]);
+						querys.Add(query);
 					}
 				}
 				

@@ -348,7 +348,7 @@ namespace Telverel.Print.DAL
 			
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select  ");
-			strSql.Append(" isAutoCount,AutoCount,UrlID,WebSite,Url,Strtype,PassWord,UpdateDate,CodeType,UserName,consignee,mobile,tel,zipcode,address,Memo1,Memo2,Memo3,Memo4,Memo5,Memo6,country,district,city,province,Unit ");
+			strSql.Append(" isAutoCount,AutoCount,UrlID,WebSite,Url,Strtype,[PassWord],UpdateDate,CodeType,UserName,consignee,mobile,tel,zipcode,address,Memo1,Memo2,Memo3,Memo4,Memo5,Memo6,country,district,city,province,Unit ");
 			strSql.Append(" from UrlList ");
 			strSql.Append(" where UrlID='"+SafeSql(UrlID)+"' ");
 			Telverel.Print.Model.UrlList model=new Telverel.Print.Model.UrlList();

@@ -290,7 +290,7 @@ namespace Telverel.Print.DAL
 			}
 			int n = strSql.ToString().LastIndexOf(",");
 			strSql.Remove(n, 1);
-			strSql.Append(" where rec_id='" + SafeSql(model.rec_id) + "' ");
+			strSql.Append(" where rec_id=" + int.Parse(model.rec_id) + " ");
 			int rowsAffected=DbHelperOleDb.ExecuteSql(strSql.ToString());
 			if (rowsAffected > 0)
 			{

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using System.Data.OleDb;
@@ -33,22 +34,23 @@ namespace Telverel.Print.DAL
 		public void Add(Telverel.Print.Model.order_info model)
 		{
 			StringBuilder strSql=new StringBuilder();
+			List<OleDbParameter> parameters=new List<OleDbParameter>();
 			StringBuilder strSql1=new StringBuilder();
 			StringBuilder strSql2=new StringBuilder();
 			if (model.orderinfoId != null)
 			{
 				strSql1.Append("orderinfoId,");
-				strSql2.Append("'"+model.orderinfoId+"',");
+				strSql2.Append(SqlParam(parameters, model.orderinfoId)+",");
 			}
 			if (model.UserName != null)
 			{
 				strSql1.Append("UserName,");
-				strSql2.Append("'"+model.UserName+"',");
+				strSql2.Append(SqlParam(parameters, model.UserName)+",");
 			}
 			if (model.user_id != null)
 			{
 				strSql1.Append("user_id,");
-				strSql2.Append("'"+model.user_id+"',");
+				strSql2.Append(SqlParam(parameters, model.user_id)+",");
 			}
 			if (model.shipping_id != null)
 			{
@@ -58,7 +60,7 @@ namespace Telverel.Print.DAL
 			if (model.UrlID != null)
 			{
 				strSql1.Append("UrlID,");
-				strSql2.Append("'"+model.UrlID+"',");
+				strSql2.Append(SqlParam(parameters, model.UrlID)+",");
 			}
 			if (model.pay_id != null)
 			{
@@ -73,7 +75,7 @@ namespace Telverel.Print.DAL
 			if (model.order_sn != null)
 			{
 				strSql1.Append("order_sn,");
-				strSql2.Append("'"+model.order_sn+"',");
+				strSql2.Append(SqlParam(parameters, model.order_sn)+",");
 			}
 			if (model.order_status != null)
 			{
@@ -88,7 +90,7 @@ namespace Telverel.Print.DAL
 			if (model.composite_status != null)
 			{
 				strSql1.Append("composite_status,");
-				strSql2.Append("'"+model.composite_status+"',");
+				strSql2.Append(SqlParam(parameters, model.composite_status)+",");
 			}
 			if (model.pay_status != null)
 			{
@@ -98,97 +100,97 @@ namespace Telverel.Print.DAL
 			if (model.consignee != null)
 			{
 				strSql1.Append("consignee,");
-				strSql2.Append("'"+model.consignee+"',");
+				strSql2.Append(SqlParam(parameters, model.consignee)+",");
 			}
 			if (model.country != null)
 			{
 				strSql1.Append("country,");
-				strSql2.Append("'"+model.country+"',");
+				strSql2.Append(SqlParam(parameters, model.country)+",");
 			}
 			if (model.province != null)
 			{
 				strSql1.Append("province,");
-				strSql2.Append("'"+model.province+"',");
+				strSql2.Append(SqlParam(parameters, model.province)+",");
 			}
 			if (model.city != null)
 			{
 				strSql1.Append("city,");
-				strSql2.Append("'"+model.city+"',");
+				strSql2.Append(SqlParam(parameters, model.city)+",");
 			}
 			if (model.district != null)
 			{
 				strSql1.Append("district,");
-				strSql2.Append("'"+model.district+"',");
+				strSql2.Append(SqlParam(parameters, model.district)+",");
 			}
 			if (model.address != null)
 			{
 				strSql1.Append("address,");
-				strSql2.Append("'"+model.address+"',");
+				strSql2.Append(SqlParam(parameters, model.address)+",");
 			}
 			if (model.zipcode != null)
 			{
 				strSql1.Append("zipcode,");
-				strSql2.Append("'"+model.zipcode+"',");
+				strSql2.Append(SqlParam(parameters, model.zipcode)+",");
 			}
 			if (model.tel != null)
 			{
 				strSql1.Append("tel,");
-				strSql2.Append("'"+model.tel+"',");
+				strSql2.Append(SqlParam(parameters, model.tel)+",");
 			}
 			if (model.mobile != null)
 			{
 				strSql1.Append("mobile,");
-				strSql2.Append("'"+model.mobile+"',");
+				strSql2.Append(SqlParam(parameters, model.mobile)+",");
 			}
 			if (model.email != null)
 			{
 				strSql1.Append("email,");
-				strSql2.Append("'"+model.email+"',");
+				strSql2.Append(SqlParam(parameters, model.email)+",");
 			}
 			if (model.best_time != null)
 			{
 				strSql1.Append("best_time,");
-				strSql2.Append("'"+model.best_time+"',");
+				strSql2.Append(SqlParam(parameters, model.best_time)+",");
 			}
 			if (model.sign_building != null)
 			{
 				strSql1.Append("sign_building,");
-				strSql2.Append("'"+model.sign_building+"',");
+				strSql2.Append(SqlParam(parameters, model.sign_building)+",");
 			}
 			if (model.postscript != null)
 			{
 				strSql1.Append("postscript,");
-				strSql2.Append("'"+model.postscript+"',");
+				strSql2.Append(SqlParam(parameters, model.postscript)+",");
 			}
 			if (model.shipping_name != null)
 			{
 				strSql1.Append("shipping_name,");
-				strSql2.Append("'"+model.shipping_name+"',");
+				strSql2.Append(SqlParam(parameters, model.shipping_name)+",");
 			}
 			if (model.pay_name != null)
 			{
 				strSql1.Append("pay_name,");
-				strSql2.Append("'"+model.pay_name+"',");
+				strSql2.Append(SqlParam(parameters, model.pay_name)+",");
 			}
 			if (model.how_oos != null)
 			{
 				strSql1.Append("how_oos,");
-				strSql2.Append("'"+model.how_oos+"',");
+				strSql2.Append(SqlParam(parameters, model.how_oos)+",");
 			}
 			if (model.how_surplus != null)
 			{
 				strSql1.Append("how_surplus,");
-				strSql2.Append("'"+model.how_surplus+"',");
+				strSql2.Append(SqlParam(parameters, model.how_surplus)+",");
 			}
 			if (model.inv_payee != null)
 			{
 				strSql1.Append("inv_payee,");
-				strSql2.Append("'"+model.inv_payee+"',");
+				strSql2.Append(SqlParam(parameters, model.inv_payee)+",");
 			}
 			if (model.inv_content != null)
 			{
 				strSql1.Append("inv_content,");
-				strSql2.Append("'"+model.inv_content+"',");
+				strSql2.Append(SqlParam(parameters, model.inv_content)+",");
 			}
 			if (model.goods_amount != null)
 			{
@@ -268,12 +270,12 @@ namespace Telverel.Print.DAL
 			if (model.invoice_no != null)
 			{
 				strSql1.Append("invoice_no,");
-				strSql2.Append("'"+model.invoice_no+"',");
+				strSql2.Append(SqlParam(parameters, model.invoice_no)+",");
 			}
 			if (model.extension_code != null)
 			{
 				strSql1.Append("extension_code,");
-				strSql2.Append("'"+model.extension_code+"',");
+				strSql2.Append(SqlParam(parameters, model.extension_code)+",");
 			}
 			if (model.extension_id != null)
 			{
@@ -283,17 +285,17 @@ namespace Telverel.Print.DAL
 			if (model.to_buyer != null)
 			{
 				strSql1.Append("to_buyer,");
-				strSql2.Append("'"+model.to_buyer+"',");
+				strSql2.Append(SqlParam(parameters, model.to_buyer)+",");
 			}
 			if (model.pay_note != null)
 			{
 				strSql1.Append("pay_note,");
-				strSql2.Append("'"+model.pay_note+"',");
+				strSql2.Append(SqlParam(parameters, model.pay_note)+",");
 			}
 			if (model.inv_type != null)
 			{
 				strSql1.Append("inv_type,");
-				strSql2.Append("'"+model.inv_type+"',");
+				strSql2.Append(SqlParam(parameters, model.inv_type)+",");
 			}
 			if (model.tax != null)
 			{
@@ -328,132 +330,132 @@ namespace Telverel.Print.DAL
 			if (model.OrderFrom != null)
 			{
 				strSql1.Append("OrderFrom,");
-				strSql2.Append("'"+model.OrderFrom+"',");
+				strSql2.Append(SqlParam(parameters, model.OrderFrom)+",");
 			}
 			if (model.formated_subtotal != null)
 			{
 				strSql1.Append("formated_subtotal,");
-				strSql2.Append("'"+model.formated_subtotal+"',");
+				strSql2.Append(SqlParam(parameters, model.formated_subtotal)+",");
 			}
 			if (model.goods_attr != null)
 			{
 				strSql1.Append("goods_attr,");
-				strSql2.Append("'"+model.goods_attr+"',");
+				strSql2.Append(SqlParam(parameters, model.goods_attr)+",");
 			}
 			if (model.goods_name != null)
 			{
 				strSql1.Append("goods_name,");
-				strSql2.Append("'"+model.goods_name+"',");
+				strSql2.Append(SqlParam(parameters, model.goods_name)+",");
 			}
 			if (model.goods_price != null)
 			{
 				strSql1.Append("goods_price,");
-				strSql2.Append("'"+model.goods_price+"',");
+				strSql2.Append(SqlParam(parameters, model.goods_price)+",");
 			}
 			if (model.goods_number != null)
 			{
 				strSql1.Append("goods_number,");
-				strSql2.Append("'"+model.goods_number+"',");
+				strSql2.Append(SqlParam(parameters, model.goods_number)+",");
 			}
 			if (model.goods_sn != null)
 			{
 				strSql1.Append("goods_sn,");
-				strSql2.Append("'"+model.goods_sn+"',");
+				strSql2.Append(SqlParam(parameters, model.goods_sn)+",");
 			}
 			if (model.goodsList != null)
 			{
 				strSql1.Append("goodsList,");
-				strSql2.Append("'"+model.goodsList+"',");
+				strSql2.Append(SqlParam(parameters, model.goodsList)+",");
 			}
 			if (model.M1 != null)
 			{
 				strSql1.Append("M1,");
-				strSql2.Append("'"+model.M1+"',");
+				strSql2.Append(SqlParam(parameters, model.M1)+",");
 			}
 			if (model.M2 != null)
 			{
 				strSql1.Append("M2,");
-				strSql2.Append("'"+model.M2+"',");
+				strSql2.Append(SqlParam(parameters, model.M2)+",");
 			}
 			if (model.M3 != null)
 			{
 				strSql1.Append("M3,");
-				strSql2.Append("'"+model.M3+"',");
+				strSql2.Append(SqlParam(parameters, model.M3)+",");
 			}
 			if (model.M4 != null)
 			{
 				strSql1.Append("M4,");
-				strSql2.Append("'"+model.M4+"',");
+				strSql2.Append(SqlParam(parameters, model.M4)+",");
 			}
 			if (model.M5 != null)
 			{
 				strSql1.Append("M5,");
-				strSql2.Append("'"+model.M5+"',");
+				strSql2.Append(SqlParam(parameters, model.M5)+",");
 			}
 			if (model.M6 != null)
 			{
 				strSql1.Append("M6,");
-				strSql2.Append("'"+model.M6+"',");
+				strSql2.Append(SqlParam(parameters, model.M6)+",");
 			}
 			if (model.order_sn_ext != null)
 			{
 				strSql1.Append("order_sn_ext,");
-				strSql2.Append("'"+model.order_sn_ext+"',");
+				strSql2.Append(SqlParam(parameters, model.order_sn_ext)+",");
 			}
 			if (model.delivery_sn != null)
 			{
 				strSql1.Append("delivery_sn,");
-				strSql2.Append("'"+model.delivery_sn+"',");
+				strSql2.Append(SqlParam(parameters, model.delivery_sn)+",");
 			}
 			if (model.order_note1 != null)
 			{
 				strSql1.Append("order_note1,");
-				strSql2.Append("'"+model.order_note1+"',");
+				strSql2.Append(SqlParam(parameters, model.order_note1)+",");
 			}
 			if (model.order_note2 != null)
 			{
 				strSql1.Append("order_note2,");
-				strSql2.Append("'"+model.order_note2+"',");
+				strSql2.Append(SqlParam(parameters, model.order_note2)+",");
 			}
 			if (model.order_note3 != null)
 			{
 				strSql1.Append("order_note3,");
-				strSql2.Append("'"+model.order_note3+"',");
+				strSql2.Append(SqlParam(parameters, model.order_note3)+",");
 			}
 			if (model.order_note4 != null)
 			{
 				strSql1.Append("order_note4,");
-				strSql2.Append("'"+model.order_note4+"',");
+				strSql2.Append(SqlParam(parameters, model.order_note4)+",");
 			}
 			if (model.order_note5 != null)
 			{
 				strSql1.Append("order_note5,");
-				strSql2.Append("'"+model.order_note5+"',");
+				strSql2.Append(SqlParam(parameters, model.order_note5)+",");
 			}
 			if (model.order_note6 != null)
 			{
 				strSql1.Append("order_note6,");
-				strSql2.Append("'"+model.order_note6+"',");
+				strSql2.Append(SqlParam(parameters, model.order_note6)+",");
 			}
 			if (model.order_note7 != null)
 			{
 				strSql1.Append("order_note7,");
-				strSql2.Append("'"+model.order_note7+"',");
+				strSql2.Append(SqlParam(parameters, model.order_note7)+",");
 			}
 			if (model.order_note8 != null)
 			{
 				strSql1.Append("order_note8,");
-				strSql2.Append("'"+model.order_note8+"',");
+				strSql2.Append(SqlParam(parameters, model.order_note8)+",");
 			}
 			if (model.order_note9 != null)
 			{
 				strSql1.Append("order_note9,");
-				strSql2.Append("'"+model.order_note9+"',");
+				strSql2.Append(SqlParam(parameters, model.order_note9)+",");
 			}
 			if (model.order_note10 != null)
 			{
 				strSql1.Append("order_note10,");
-				strSql2.Append("'"+model.order_note10+"',");
+				strSql2.Append(SqlParam(parameters, model.order_note10)+",");
 			}
 			strSql.Append("insert into order_info(");
 			strSql.Append(strSql1.ToString().Remove(strSql1.Length-1));
@@ -461,7 +463,7 @@ namespace Telverel.Print.DAL
 			strSql.Append(" values (");
 			strSql.Append(strSql2.ToString().Remove(strSql2.Length-1));
 			strSql.Append(")");
-			DbHelperOleDb.ExecuteSql(strSql.ToString());
+			DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
 		}
 		/// <summary>
 		/// 更新一条数据
@@ -469,18 +471,19 @@ namespace Telverel.Print.DAL
 		public bool Update(Telverel.Print.Model.order_info model)
 		{
 			StringBuilder strSql=new StringBuilder();
+			List<OleDbParameter> parameters=new List<OleDbParameter>();
 			strSql.Append("update order_info set ");
 			if (model.orderinfoId != null)
 			{
-				strSql.Append("orderinfoId='"+model.orderinfoId+"',");
+				strSql.Append("orderinfoId="+SqlParam(parameters, model.orderinfoId)+",");
 			}
 			if (model.UserName != null)
 			{
-				strSql.Append("UserName='"+model.UserName+"',");
+				strSql.Append("UserName="+SqlParam(parameters, model.UserName)+",");
 			}
 			if (model.user_id != null)
 			{
-				strSql.Append("user_id='"+model.user_id+"',");
+				strSql.Append("user_id="+SqlParam(parameters, model.user_id)+",");
 			}
 			if (model.shipping_id != null)
 			{
@@ -488,7 +491,7 @@ namespace Telverel.Print.DAL
 			}
 			if (model.UrlID != null)
 			{
-				strSql.Append("UrlID='"+model.UrlID+"',");
+				strSql.Append("UrlID="+SqlParam(parameters, model.UrlID)+",");
 			}
 			if (model.pay_id != null)
 			{
@@ -500,7 +503,7 @@ namespace Telverel.Print.DAL
 			}
 			if (model.order_sn != null)
 			{
-				strSql.Append("order_sn='"+model.order_sn+"',");
+				strSql.Append("order_sn="+SqlParam(parameters, model.order_sn)+",");
 			}
 			if (model.order_status != null)
 			{
@@ -512,7 +515,7 @@ namespace Telverel.Print.DAL
 			}
 			if (model.composite_status != null)
 			{
-				strSql.Append("composite_status='"+model.composite_status+"',");
+				strSql.Append("composite_status="+SqlParam(parameters, model.composite_status)+",");
 			}
 			if (model.pay_status != null)
 			{
@@ -520,79 +523,79 @@ namespace Telverel.Print.DAL
 			}
 			if (model.consignee != null)
 			{
-				strSql.Append("consignee='"+model.consignee+"',");
+				strSql.Append("consignee="+SqlParam(parameters, model.consignee)+",");
 			}
 			if (model.country != null)
 			{
-				strSql.Append("country='"+model.country+"',");
+				strSql.Append("country="+SqlParam(parameters, model.country)+",");
 			}
 			if (model.province != null)
 			{
-				strSql.Append("province='"+model.province+"',");
+				strSql.Append("province="+SqlParam(parameters, model.province)+",");
 			}
 			if (model.city != null)
 			{
-				strSql.Append("city='"+model.city+"',");
+				strSql.Append("city="+SqlParam(parameters, model.city)+",");
 			}
 			if (model.district != null)
 			{
-				strSql.Append("district='"+model.district+"',");
+				strSql.Append("district="+SqlParam(parameters, model.district)+",");
 			}
 			if (model.address != null)
 			{
-				strSql.Append("address='"+model.address+"',");
+				strSql.Append("address="+SqlParam(parameters, model.address)+",");
 			}
 			if (model.zipcode != null)
 			{
-				strSql.Append("zipcode='"+model.zipcode+"',");
+				strSql.Append("zipcode="+SqlParam(parameters, model.zipcode)+",");
 			}
 			if (model.tel != null)
 			{
-				strSql.Append("tel='"+model.tel+"',");
+				strSql.Append("tel="+SqlParam(parameters, model.tel)+",");
 			}
 			if (model.mobile != null)
 			{
-				strSql.Append("mobile='"+model.mobile+"',");
+				strSql.Append("mobile="+SqlParam(parameters, model.mobile)+",");
 			}
 			if (model.email != null)
 			{
-				strSql.Append("email='"+model.email+"',");
+				strSql.Append("email="+SqlParam(parameters, model.email)+",");
 			}
 			if (model.best_time != null)
 			{
-				strSql.Append("best_time='"+model.best_time+"',");
+				strSql.Append("best_time="+SqlParam(parameters, model.best_time)+",");
 			}
 			if (model.sign_building != null)
 			{
-				strSql.Append("sign_building='"+model.sign_building+"',");
+				strSql.Append("sign_building="+SqlParam(parameters, model.sign_building)+",");
 			}
 			if (model.postscript != null)
 			{
-				strSql.Append("postscript='"+model.postscript+"',");
+				strSql.Append("postscript="+SqlParam(parameters, model.postscript)+",");
 			}
 			if (model.shipping_name != null)
 			{
-				strSql.Append("shipping_name='"+model.shipping_name+"',");
+				strSql.Append("shipping_name="+SqlParam(parameters, model.shipping_name)+",");
 			}
 			if (model.pay_name != null)
 			{
-				strSql.Append("pay_name='"+model.pay_name+"',");
+				strSql.Append("pay_name="+SqlParam(parameters, model.pay_name)+",");
 			}
 			if (model.how_oos != null)
 			{
-				strSql.Append("how_oos='"+model.how_oos+"',");
+				strSql.Append("how_oos="+SqlParam(parameters, model.how_oos)+",");
 			}
 			if (model.how_surplus != null)
 			{
-				strSql.Append("how_surplus='"+model.how_surplus+"',");
+				strSql.Append("how_surplus="+SqlParam(parameters, model.how_surplus)+",");
 			}
 			if (model.inv_payee != null)
 			{
-				strSql.Append("inv_payee='"+model.inv_payee+"',");
+				strSql.Append("inv_payee="+SqlParam(parameters, model.inv_payee)+",");
 			}
 			if (model.inv_content != null)
 			{
-				strSql.Append("inv_content='"+model.inv_content+"',");
+				strSql.Append("inv_content="+SqlParam(parameters, model.inv_content)+",");
 			}
 			if (model.goods_amount != null)
 			{
@@ -656,11 +659,11 @@ namespace Telverel.Print.DAL
 			}
 			if (model.invoice_no != null)
 			{
-				strSql.Append("invoice_no='"+model.invoice_no+"',");
+				strSql.Append("invoice_no="+SqlParam(parameters, model.invoice_no)+",");
 			}
 			if (model.extension_code != null)
 			{
-				strSql.Append("extension_code='"+model.extension_code+"',");
+				strSql.Append("extension_code="+SqlParam(parameters, model.extension_code)+",");
 			}
 			if (model.extension_id != null)
 			{
@@ -668,15 +671,15 @@ namespace Telverel.Print.DAL
 			}
 			if (model.to_buyer != null)
 			{
-				strSql.Append("to_buyer='"+model.to_buyer+"',");
+				strSql.Append("to_buyer="+SqlParam(parameters, model.to_buyer)+",");
 			}
 			if (model.pay_note != null)
 			{
-				strSql.Append("pay_note='"+model.pay_note+"',");
+				strSql.Append("pay_note="+SqlParam(parameters, model.pay_note)+",");
 			}
 			if (model.inv_type != null)
 			{
-				strSql.Append("inv_type='"+model.inv_type+"',");
+				strSql.Append("inv_type="+SqlParam(parameters, model.inv_type)+",");
 			}
 			if (model.tax != null)
 			{
@@ -705,112 +708,112 @@ namespace Telverel.Print.DAL
 			}
 			if (model.OrderFrom != null)
 			{
-				strSql.Append("OrderFrom='"+model.OrderFrom+"',");
+				strSql.Append("OrderFrom="+SqlParam(parameters, model.OrderFrom)+",");
 			}
 			if (model.formated_subtotal != null)
 			{
-				strSql.Append("formated_subtotal='"+model.formated_subtotal+"',");
+				strSql.Append("formated_subtotal="+SqlParam(parameters, model.formated_subtotal)+",");
 			}
 			if (model.goods_attr != null)
 			{
-				strSql.Append("goods_attr='"+model.goods_attr+"',");
+				strSql.Append("goods_attr="+SqlParam(parameters, model.goods_attr)+",");
 			}
 			if (model.goods_name != null)
 			{
-				strSql.Append("goods_name='"+model.goods_name+"',");
+				strSql.Append("goods_name="+SqlParam(parameters, model.goods_name)+",");
 			}
 			if (model.goods_price != null)
 			{
-				strSql.Append("goods_price='"+model.goods_price+"',");
+				strSql.Append("goods_price="+SqlParam(parameters, model.goods_price)+",");
 			}
 			if (model.goods_number != null)
 			{
-				strSql.Append("goods_number='"+model.goods_number+"',");
+				strSql.Append("goods_number="+SqlParam(parameters, model.goods_number)+",");
 			}
 			if (model.goods_sn != null)
 			{
-				strSql.Append("goods_sn='"+model.goods_sn+"',");
+				strSql.Append("goods_sn="+SqlParam(parameters, model.goods_sn)+",");
 			}
 			if (model.goodsList != null)
 			{
-				strSql.Append("goodsList='"+model.goodsList+"',");
+				strSql.Append("goodsList="+SqlParam(parameters, model.goodsList)+",");
 			}
 			if (model.M1 != null)
 			{
-				strSql.Append("M1='"+model.M1+"',");
+				strSql.Append("M1="+SqlParam(parameters, model.M1)+",");
 			}
 			if (model.M2 != null)
 			{
-				strSql.Append("M2='"+model.M2+"',");
+				strSql.Append("M2="+SqlParam(parameters, model.M2)+",");
 			}
 			if (model.M3 != null)
 			{
-				strSql.Append("M3='"+model.M3+"',");
+				strSql.Append("M3="+SqlParam(parameters, model.M3)+",");
 			}
 			if (model.M4 != null)
 			{
-				strSql.Append("M4='"+model.M4+"',");
+				strSql.Append("M4="+SqlParam(parameters, model.M4)+",");
 			}
 			if (model.M5 != null)
 			{
-				strSql.Append("M5='"+model.M5+"',");
+				strSql.Append("M5="+SqlParam(parameters, model.M5)+",");
 			}
 			if (model.M6 != null)
 			{
-				strSql.Append("M6='"+model.M6+"',");
+				strSql.Append("M6="+SqlParam(parameters, model.M6)+",");
 			}
 			if (model.order_sn_ext != null)
 			{
-				strSql.Append("order_sn_ext='"+model.order_sn_ext+"',");
+				strSql.Append("order_sn_ext="+SqlParam(parameters, model.order_sn_ext)+",");
 			}
 			if (model.delivery_sn != null)
 			{
-				strSql.Append("delivery_sn='"+model.delivery_sn+"',");
+				strSql.Append("delivery_sn="+SqlParam(parameters, model.delivery_sn)+",");
 			}
 			if (model.order_note1 != null)
 			{
-				strSql.Append("order_note1='"+model.order_note1+"',");
+				strSql.Append("order_note1="+SqlParam(parameters, model.order_note1)+",");
 			}
 			if (model.order_note2 != null)
 			{
-				strSql.Append("order_note2='"+model.order_note2+"',");
+				strSql.Append("order_note2="+SqlParam(parameters, model.order_note2)+",");
 			}
 			if (model.order_note3 != null)
 			{
-				strSql.Append("order_note3='"+model.order_note3+"',");
+				strSql.Append("order_note3="+SqlParam(parameters, model.order_note3)+",");
 			}
 			if (model.order_note4 != null)
 			{
-				strSql.Append("order_note4='"+model.order_note4+"',");
+				strSql.Append("order_note4="+SqlParam(parameters, model.order_note4)+",");
 			}
 			if (model.order_note5 != null)
 			{
-				strSql.Append("order_note5='"+model.order_note5+"',");
+				strSql.Append("order_note5="+SqlParam(parameters, model.order_note5)+",");
 			}
 			if (model.order_note6 != null)
 			{
-				strSql.Append("order_note6='"+model.order_note6+"',");
+				strSql.Append("order_note6="+SqlParam(parameters, model.order_note6)+",");
 			}
 			if (model.order_note7 != null)
 			{
-				strSql.Append("order_note7='"+model.order_note7+"',");
+				strSql.Append("order_note7="+SqlParam(parameters, model.order_note7)+",");
 			}
 			if (model.order_note8 != null)
 			{
-				strSql.Append("order_note8='"+model.order_note8+"',");
+				strSql.Append("order_note8="+SqlParam(parameters, model.order_note8)+",");
 			}
 			if (model.order_note9 != null)
 			{
-				strSql.Append("order_note9='"+model.order_note9+"',");
+				strSql.Append("order_note9="+SqlParam(parameters, model.order_note9)+",");
 			}
 			if (model.order_note10 != null)
 			{
-				strSql.Append("order_note10='"+model.order_note10+"',");
+				strSql.Append("order_note10="+SqlParam(parameters, model.order_note10)+",");
 			}
             int n = strSql.ToString().LastIndexOf(",");
             strSql.Remove(n, 1);
-			strSql.Append(" where orderinfoId='"+model.orderinfoId+"' ");
-			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString());
+			strSql.Append(" where orderinfoId="+SqlParam(parameters, model.orderinfoId)+" ");
+			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
 			if (rows > 0)
 			{
 				return true;
@@ -826,19 +829,20 @@ namespace Telverel.Print.DAL
         public bool UpdateOrder_snWhere(Telverel.Print.Model.order_info model)
         {
             StringBuilder strSql = new StringBuilder();
+            List<OleDbParameter> parameters = new List<OleDbParameter>();
             strSql.Append("update order_info set ");
             if (model.orderinfoId != null)
             {
                 if (model.orderinfoId.ToString().Trim() != "")
-                    strSql.Append("orderinfoId='" + model.orderinfoId + "',");
+                    strSql.Append("orderinfoId=" + SqlParam(parameters, model.orderinfoId) + ",");
             }
             if (model.UserName != null)
             {
-                strSql.Append("UserName='" + model.UserName + "',");
+                strSql.Append("UserName=" + SqlParam(parameters, model.UserName) + ",");
             }
             if (model.user_id != null)
             {
-                strSql.Append("user_id='" + model.user_id + "',");
+                strSql.Append("user_id=" + SqlParam(parameters, model.user_id) + ",");
             }
             if (model.shipping_id != null)
             {
@@ -846,7 +850,7 @@ namespace Telverel.Print.DAL
             }
             if (model.UrlID != null)
             {
-                strSql.Append("UrlID='" + model.UrlID + "',");
+                strSql.Append("UrlID=" + SqlParam(parameters, model.UrlID) + ",");
             }
             if (model.pay_id != null)
             {
@@ -858,7 +862,7 @@ namespace Telverel.Print.DAL
             }
             if (model.order_sn != null)
             {
-                strSql.Append("order_sn='" + model.order_sn + "',");
+                strSql.Append("order_sn=" + SqlParam(parameters, model.order_sn) + ",");
             }
             if (model.order_status != null)
             {
@@ -870,7 +874,7 @@ namespace Telverel.Print.DAL
             }
             if (model.composite_status != null)
             {
-                strSql.Append("composite_status='" + model.composite_status + "',");
+                strSql.Append("composite_status=" + SqlParam(parameters, model.composite_status) + ",");
             }
             if (model.pay_status != null)
             {
@@ -878,79 +882,79 @@ namespace Telverel.Print.DAL
             }
             if (model.consignee != null)
             {
-                strSql.Append("consignee='" + model.consignee + "',");
+                strSql.Append("consignee=" + SqlParam(parameters, model.consignee) + ",");
             }
             if (model.country != null)
             {
-                strSql.Append("country='" + model.country + "',");
+                strSql.Append("country=" + SqlParam(parameters, model.country) + ",");
             }
             if (model.province != null)
             {
-                strSql.Append("province='" + model.province + "',");
+                strSql.Append("province=" + SqlParam(parameters, model.province) + ",");
             }
             if (model.city != null)
             {
-                strSql.Append("city='" + model.city + "',");
+                strSql.Append("city=" + SqlParam(parameters, model.city) + ",");
             }
             if (model.district != null)
             {
-                strSql.Append("district='" + model.district + "',");
+                strSql.Append("district=" + SqlParam(parameters, model.district) + ",");
             }
             if (model.address != null)
             {
-                strSql.Append("address='" + model.address + "',");
+                strSql.Append("address=" + SqlParam(parameters, model.address) + ",");
             }
             if (model.zipcode != null)
             {
-                strSql.Append("zipcode='" + model.zipcode + "',");
+                strSql.Append("zipcode=" + SqlParam(parameters, model.zipcode) + ",");
             }
             if (model.tel != null)
             {
-                strSql.Append("tel='" + model.tel + "',");
+                strSql.Append("tel=" + SqlParam(parameters, model.tel) + ",");
             }
             if (model.mobile != null)
             {
-                strSql.Append("mobile='" + model.mobile + "',");
+                strSql.Append("mobile=" + SqlParam(parameters, model.mobile) + ",");
             }
             if (model.email != null)
             {
-                strSql.Append("email='" + model.email + "',");
+                strSql.Append("email=" + SqlParam(parameters, model.email) + ",");
             }
             if (model.best_time != null)
             {
-                strSql.Append("best_time='" + model.best_time + "',");
+                strSql.Append("best_time=" + SqlParam(parameters, model.best_time) + ",");
             }
             if (model.sign_building != null)
             {
-                strSql.Append("sign_building='" + model.sign_building + "',");
+                strSql.Append("sign_building=" + SqlParam(parameters, model.sign_building) + ",");
             }
             if (model.postscript != null)
             {
-                strSql.Append("postscript='" + model.postscript + "',");
+                strSql.Append("postscript=" + SqlParam(parameters, model.postscript) + ",");
             }
             if (model.shipping_name != null)
             {
-                strSql.Append("shipping_name='" + model.shipping_name + "',");
+                strSql.Append("shipping_name=" + SqlParam(parameters, model.shipping_name) + ",");
             }
             if (model.pay_name != null)
             {
-                strSql.Append("pay_name='" + model.pay_name + "',");
+                strSql.Append("pay_name=" + SqlParam(parameters, model.pay_name) + ",");
             }
             if (model.how_oos != null)
             {
-                strSql.Append("how_oos='" + model.how_oos + "',");
+                strSql.Append("how_oos=" + SqlParam(parameters, model.how_oos) + ",");
             }
             if (model.how_surplus != null)
             {
-                strSql.Append("how_surplus='" + model.how_surplus + "',");
+                strSql.Append("how_surplus=" + SqlParam(parameters, model.how_surplus) + ",");
             }
             if (model.inv_payee != null)
             {
-                strSql.Append("inv_payee='" + model.inv_payee + "',");
+                strSql.Append("inv_payee=" + SqlParam(parameters, model.inv_payee) + ",");
             }
             if (model.inv_content != null)
             {
-                strSql.Append("inv_content='" + model.inv_content + "',");
+                strSql.Append("inv_content=" + SqlParam(parameters, model.inv_content) + ",");
             }
             if (model.goods_amount != null)
             {
@@ -1014,11 +1018,11 @@ namespace Telverel.Print.DAL
             }
             if (model.invoice_no != null)
             {
-                strSql.Append("invoice_no='" + model.invoice_no + "',");
+                strSql.Append("invoice_no=" + SqlParam(parameters, model.invoice_no) + ",");
             }
             if (model.extension_code != null)
             {
-                strSql.Append("extension_code='" + model.extension_code + "',");
+                strSql.Append("extension_code=" + SqlParam(parameters, model.extension_code) + ",");
             }
             if (model.extension_id != null)
             {
@@ -1026,15 +1030,15 @@ namespace Telverel.Print.DAL
             }
             if (model.to_buyer != null)
             {
-                strSql.Append("to_buyer='" + model.to_buyer + "',");
+                strSql.Append("to_buyer=" + SqlParam(parameters, model.to_buyer) + ",");
             }
             if (model.pay_note != null)
             {
-                strSql.Append("pay_note='" + model.pay_note + "',");
+                strSql.Append("pay_note=" + SqlParam(parameters, model.pay_note) + ",");
             }
             if (model.inv_type != null)
             {
-                strSql.Append("inv_type='" + model.inv_type + "',");
+                strSql.Append("inv_type=" + SqlParam(parameters, model.inv_type) + ",");
             }
             if (model.tax != null)
             {
@@ -1062,112 +1066,112 @@ namespace Telverel.Print.DAL
             }
             if (model.OrderFrom != null)
             {
-                strSql.Append("OrderFrom='" + model.OrderFrom + "',");
+                strSql.Append("OrderFrom=" + SqlParam(parameters, model.OrderFrom) + ",");
             }
             if (model.formated_subtotal != null)
             {
-                strSql.Append("formated_subtotal='" + model.formated_subtotal + "',");
+                strSql.Append("formated_subtotal=" + SqlParam(parameters, model.formated_subtotal) + ",");
             }
             if (model.goods_attr != null)
             {
-                strSql.Append("goods_attr='" + model.goods_attr + "',");
+                strSql.Append("goods_attr=" + SqlParam(parameters, model.goods_attr) + ",");
             }
             if (model.goods_name != null)
             {
-                strSql.Append("goods_name='" + model.goods_name + "',");
+                strSql.Append("goods_name=" + SqlParam(parameters, model.goods_name) + ",");
             }
             if (model.goods_price != null)
             {
-                strSql.Append("goods_price='" + model.goods_price + "',");
+                strSql.Append("goods_price=" + SqlParam(parameters, model.goods_price) + ",");
             }
             if (model.goods_number != null)
             {
-                strSql.Append("goods_number='" + model.goods_number + "',");
+                strSql.Append("goods_number=" + SqlParam(parameters, model.goods_number) + ",");
             }
             if (model.goods_sn != null)
             {
-                strSql.Append("goods_sn='" + model.goods_sn + "',");
+                strSql.Append("goods_sn=" + SqlParam(parameters, model.goods_sn) + ",");
             }
             if (model.goodsList != null)
             {
-                strSql.Append("goodsList='" + model.goodsList + "',");
+                strSql.Append("goodsList=" + SqlParam(parameters, model.goodsList) + ",");
             }
             if (model.M1 != null)
             {
-                strSql.Append("M1='" + model.M1 + "',");
+                strSql.Append("M1=" + SqlParam(parameters, model.M1) + ",");
             }
             if (model.M2 != null)
             {
-                strSql.Append("M2='" + model.M2 + "',");
+                strSql.Append("M2=" + SqlParam(parameters, model.M2) + ",");
             }
             if (model.M3 != null)
             {
-                strSql.Append("M3='" + model.M3 + "',");
+                strSql.Append("M3=" + SqlParam(parameters, model.M3) + ",");
             }
             if (model.M4 != null)
             {
-                strSql.Append("M4='" + model.M4 + "',");
+                strSql.Append("M4=" + SqlParam(parameters, model.M4) + ",");
             }
             if (model.M5 != null)
             {
-                strSql.Append("M5='" + model.M5 + "',");
+                strSql.Append("M5=" + SqlParam(parameters, model.M5) + ",");
             }
             if (model.M6 != null)
             {
-                strSql.Append("M6='" + model.M6 + "',");
+                strSql.Append("M6=" + SqlParam(parameters, model.M6) + ",");
             }
             if (model.order_sn_ext != null)
             {
-                strSql.Append("order_sn_ext='" + model.order_sn_ext + "',");
+                strSql.Append("order_sn_ext=" + SqlParam(parameters, model.order_sn_ext) + ",");
             }
             if (model.delivery_sn != null)
             {
-                strSql.Append("delivery_sn='" + model.delivery_sn + "',");
+                strSql.Append("delivery_sn=" + SqlParam(parameters, model.delivery_sn) + ",");
             }
             if (model.order_note1 != null)
             {
-                strSql.Append("order_note1='" + model.order_note1 + "',");
+                strSql.Append("order_note1=" + SqlParam(parameters, model.order_note1) + ",");
             }
             if (model.order_note2 != null)
             {
-                strSql.Append("order_note2='" + model.order_note2 + "',");
+                strSql.Append("order_note2=" + SqlParam(parameters, model.order_note2) + ",");
             }
             if (model.order_note3 != null)
             {
-                strSql.Append("order_note3='" + model.order_note3 + "',");
+                strSql.Append("order_note3=" + SqlParam(parameters, model.order_note3) + ",");
             }
             if (model.order_note4 != null)
             {
-                strSql.Append("order_note4='" + model.order_note4 + "',");
+                strSql.Append("order_note4=" + SqlParam(parameters, model.order_note4) + ",");
             }
             if (model.order_note5 != null)
             {
-                strSql.Append("order_note5='" + model.order_note5 + "',");
+                strSql.Append("order_note5=" + SqlParam(parameters, model.order_note5) + ",");
             }
             if (model.order_note6 != null)
             {
-                strSql.Append("order_note6='" + model.order_note6 + "',");
+                strSql.Append("order_note6=" + SqlParam(parameters, model.order_note6) + ",");
             }
             if (model.order_note7 != null)
             {
-                strSql.Append("order_note7='" + model.order_note7 + "',");
+                strSql.Append("order_note7=" + SqlParam(parameters, model.order_note7) + ",");
             }
             if (model.order_note8 != null)
             {
-                strSql.Append("order_note8='" + model.order_note8 + "',");
+                strSql.Append("order_note8=" + SqlParam(parameters, model.order_note8) + ",");
             }
             if (model.order_note9 != null)
             {
-                strSql.Append("order_note9='" + model.order_note9 + "',");
+                strSql.Append("order_note9=" + SqlParam(parameters, model.order_note9) + ",");
             }
             if (model.order_note10 != null)
             {
-                strSql.Append("order_note10='" + model.order_note10 + "',");
+                strSql.Append("order_note10=" + SqlParam(parameters, model.order_note10) + ",");
             }
             int n = strSql.ToString().LastIndexOf(",");
             strSql.Remove(n, 1);
-            strSql.Append(" where order_sn='" + model.order_sn + "' ");
-            int rows = DbHelperOleDb.ExecuteSql(strSql.ToString());
+            strSql.Append(" where order_sn=" + SqlParam(parameters, model.order_sn) + " ");
+            int rows = DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
             if (rows > 0)
             {
                 return true;
@@ -1186,18 +1190,19 @@ namespace Telverel.Print.DAL
         public bool UpdateOrder_snWhere1(Telverel.Print.Model.order_info model)
         {
             StringBuilder strSql = new StringBuilder();
+            List<OleDbParameter> parameters = new List<OleDbParameter>();
             strSql.Append("update order_info set ");
 
 
             if (model.to_buyer != null)
             {
-                strSql.Append("to_buyer='" + model.to_buyer + "',");
+                strSql.Append("to_buyer=" + SqlParam(parameters, model.to_buyer) + ",");
             }
 
             int n = strSql.ToString().LastIndexOf(",");
             strSql.Remove(n, 1);
-            strSql.Append(" where order_sn='" + model.order_sn + "' ");
-            int rows = DbHelperOleDb.ExecuteSql(strSql.ToString());
+            strSql.Append(" where order_sn=" + SqlParam(parameters, model.order_sn) + " ");
+            int rows = DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
             if (rows > 0)
             {
                 return true;
@@ -1808,10 +1813,10 @@ namespace Telverel.Print.DAL
             strSql.Append(string.Format(@"select  a.order_sn,a.shipping_name,a.invoice_no,a.username,a.goods_amount,a.order_amount,a.shipping_fee,a.consignee,a.shipping_time,a.country,a.province,a.city,a.district,a.address,a.zipcode,a.tel,a.mobile,a.integral as xlsintegral,a.integral_money as xlsintegral_money,a.bonus as xlsbonus ,{3},{0},{1},{2},a.pay_time,a.postscript,a.to_buyer,a.best_time  ,b.goods_name as xlsgoods_name ,b.goods_sn as xlsgoods_sn  ,b.goods_number as xlsgoods_number,b.market_price as xlsmarket_price,b.goods_price as xlsgoods_price,b.goods_attr as xlsgoods_attr ,b.Ogm2 as xlsOgm2,a.order_note1 as xlsorder_note1,a.pay_fee as xlspay_fee,a.pack_fee as  xlspack_fee,a.insure_fee as  xlsinsure_fee,a.tax as  xlstax ",
               order_status, pay_status, shipping_status, composite_status));
 
-            strSql.Append(" FROM order_info as a   , order_goods as b ");
+            strSql.Append(" FROM order_info as a   , order_goods as b  where  a.order_sn=b.order_sn ");
             if (strWhere.Trim() != "")
             {
-                strSql.Append(" where  a.order_sn=b.order_sn  and " + strWhere);
+                strSql.Append("  and " + strWhere);
             }
             return DbHelperOleDb.Query(strSql.ToString());
         }
@@ -2155,6 +2160,15 @@ namespace Telverel.Print.DAL
         private static string SqlText(string value)
         {
             return value == null ? value : value.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// 把值加入参数表（按位置绑定），返回其占位符
+        /// </summary>
+        private static string SqlParam(List<OleDbParameter> parameters, object value)
+        {
+            parameters.Add(new OleDbParameter("@p" + parameters.Count, value));
+            return "?";
         }
 
 
