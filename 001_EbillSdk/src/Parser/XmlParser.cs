@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
@@ -17,11 +18,12 @@ namespace EbillSdk.Parser
         private static Regex regex = new Regex(@"<(\w+?)[ >]", RegexOptions.Compiled);
 
         // XML转换器
-        private static Dictionary<string, XmlSerializer> parsers = new Dictionary<string, XmlSerializer>();
+        private static ConcurrentDictionary<string, XmlSerializer> parsers = new ConcurrentDictionary<string, XmlSerializer>();
 
         /// <summary>
         /// The root element name is read from the body, so the serializer accepts whatever root the
-        /// reply uses. Serializers are cached per type name and root name in a static dictionary.
+        /// reply uses. Serializers are cached per type name and root name in a static concurrent
+        /// dictionary, so replies may be parsed on several threads at once.
         /// </summary>
         public T Parse<T>(string body)
         {
