@@ -117,7 +117,7 @@ namespace Telverel.Print.BLL
 						DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch(System.Configuration.ConfigurationErrorsException){}
 			}
 			return (Telverel.Print.Model.order_info)objModel;
 		}
