@@ -23,7 +23,7 @@ namespace ShopAssis.TextLib
 			//按照绝对路径和相对路径两种情况分别进行处理
 			string resurl=urlpath;
 			//绝对路径则需要保留domain
-			if(!resurl.ToLower().StartsWith("http://") && !resurl.ToLower().StartsWith("https://"))
+			if(!IsFormalUrl(resurl))
 			{
 				resurl=CombineUrl(GetUrlPath(baseurl),resurl);
 			}
