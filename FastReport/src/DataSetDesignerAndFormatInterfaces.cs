@@ -99,12 +99,12 @@ namespace FastReport
     }
 
     /// <summary>
-    /// InterfaceType(2) makes this a pure dispinterface, so the engine raises events through
+    /// InterfaceIsIDispatch makes this a pure dispinterface, so the engine raises events through
     /// IDispatch.Invoke by DispId. Here the DispIds, not the member order, must match the engine.
     /// </summary>
     [Guid("fe4849d0-06b6-4daf-8e58-bc8fd79f3f80")]
-    [TypeLibType(4096)]
-    [InterfaceType(2)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [ComImport]
     public interface IfrxDesignerEventDispatcher
     {

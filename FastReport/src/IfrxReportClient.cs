@@ -8,7 +8,7 @@ namespace FastReport
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("E030C9A5-F4A9-4E6F-96E5-5797678B21B4")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4480)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4480)]
     public interface IfrxReportClient
     {
 

@@ -10,7 +10,7 @@ namespace FastReport
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("CE9E4323-18FC-4BB6-882D-1D24998529E0")]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4480)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4480)]
     public interface IfrxReportEvents
     {
 

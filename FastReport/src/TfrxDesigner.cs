@@ -15,17 +15,17 @@ namespace FastReport
     /// TfrxActivePreviewFormClass name in ComSourceInterfaces. The coclasses define no events, so
     /// these hold none.
     /// </summary>
-    [ComVisible(false), TypeLibType(16)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface IfrxDesignerEventDispatcher_Event
     {
     }
 
-    [ComVisible(false), TypeLibType(16)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface IfrxDesignerEvents_Event
     {
     }
 
-    [ComVisible(false), TypeLibType(16)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface IfrxActivePreviewFormEvents_Event
     {
     }
@@ -33,7 +33,7 @@ namespace FastReport
     /// <summary>
     /// Source dispinterface of TfrxActivePreviewFormClass; its events are raised by DispId.
     /// </summary>
-    [ComImport, Guid("64B56148-E304-429C-AE12-B57C62C6BFD7"), TypeLibType(4096), InterfaceType(2)]
+    [ComImport, Guid("64B56148-E304-429C-AE12-B57C62C6BFD7"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IfrxActivePreviewFormEvents
     {
     }
