@@ -51,7 +51,7 @@ namespace EbillSdk.Request
         protected string GetBizDataXml() {
             // Needs a public parameterless Serialize method on the business-data type; it returns
             // the XML as a string.
-            return (string)((System.Reflection.MethodInfo)this.BizDataType.GetMethod("Serialize", new Type[]{})).Invoke(bizData, new object[]{});
+            return (string)this.BizDataType.GetMethod("Serialize", new Type[]{}).Invoke(bizData, new object[]{});
         }
 
         #region EbillRequest 成员
