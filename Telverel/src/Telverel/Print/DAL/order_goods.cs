@@ -577,7 +577,7 @@ namespace Telverel.Print.DAL
  
                 
                  ", dayFahuo);
-            strSql.Append(strSqlc.ToString());
+            strSql.Append(strSqlc);
             if (strWhere.Trim() != "")
             {
                 strSql.Append("  and  " + strWhere);
@@ -667,7 +667,7 @@ namespace Telverel.Print.DAL
                 IIF(c.Memo4  is null,'   ',c.Memo4)  as  发货人自定义4
                 FROM Order_goods a,order_info b,UrlList c  where a.Order_sn=b.Order_sn and c.UrlID=b.UrlID and c.UrlID=a.UrlID 
                  ", dayFahuo, strTop);
-            strSql.Append(strSqlc.ToString());
+            strSql.Append(strSqlc);
             if (strWhere.Trim() != "")
             {
                 strSql.Append("  and  " + strWhere);
@@ -749,7 +749,7 @@ namespace Telverel.Print.DAL
                 IIF(c.Memo4  is null,'   ',c.Memo4)  as  发货人自定义4
                 FROM order_info b,UrlList c  where  c.UrlID=b.UrlID 
                  ", dayFahuo, strTop);
-            strSql.Append(strSqlc.ToString());
+            strSql.Append(strSqlc);
             if (strWhere.Trim() != "")
             {
                 strSql.Append("  and  " + strWhere);

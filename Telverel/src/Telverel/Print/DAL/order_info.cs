@@ -23,7 +23,7 @@ namespace Telverel.Print.DAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from order_info");
-			strSql.Append(" where orderinfoId='"+SqlText(orderinfoId)+"' ");
+			strSql.Append(" where orderinfoId='"+SafeSql(orderinfoId)+"' ");
 		   return DbHelperOleDb.Exists(strSql.ToString());
 		}
 
@@ -1222,7 +1222,7 @@ namespace Telverel.Print.DAL
 			
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from order_info ");
-			strSql.Append(" where orderinfoId='"+SqlText(orderinfoId)+"' ");
+			strSql.Append(" where orderinfoId='"+SafeSql(orderinfoId)+"' ");
 			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString());
 			if (rows > 0)
 			{
@@ -1306,7 +1306,7 @@ namespace Telverel.Print.DAL
 			strSql.Append("select  ");
 			strSql.Append(" orderinfoId,UserName,user_id,shipping_id,UrlID,pay_id,order_id,order_sn,order_status,shipping_status,composite_status,pay_status,consignee,country,province,city,district,address,zipcode,tel,mobile,email,best_time,sign_building,postscript,shipping_name,pay_name,how_oos,how_surplus,inv_payee,inv_content,goods_amount,shipping_fee,insure_fee,pay_fee,pack_fee,money_paid,surplus,integral,bonus,integral_money,order_amount,add_time,confirm_time,pay_time,shipping_time,invoice_no,extension_code,extension_id,to_buyer,pay_note,inv_type,tax,is_separate,parent_id,discount,isPrint,PrintDate,OrderFrom,formated_subtotal,goods_attr,goods_name,goods_price,goods_number,goods_sn,goodsList,M1,M2,M3,M4,M5,M6 ");
 			strSql.Append(" from order_info ");
-			strSql.Append(" where orderinfoId='"+SqlText(orderinfoId)+"' ");
+			strSql.Append(" where orderinfoId='"+SafeSql(orderinfoId)+"' ");
 			Telverel.Print.Model.order_info model=new Telverel.Print.Model.order_info();
 			DataSet ds= DbHelperOleDb.Query(strSql.ToString());
 			if(ds.Tables[0].Rows.Count>0)
@@ -1482,7 +1482,7 @@ namespace Telverel.Print.DAL
             strSql.Append("select  ");
             strSql.Append(" orderinfoId,UserName,user_id,shipping_id,UrlID,pay_id,order_id,order_sn,order_status,shipping_status,composite_status,pay_status,consignee,country,province,city,district,address,zipcode,tel,mobile,email,best_time,sign_building,postscript,shipping_name,pay_name,how_oos,how_surplus,inv_payee,inv_content,goods_amount,shipping_fee,insure_fee,pay_fee,pack_fee,money_paid,surplus,integral,bonus,integral_money,order_amount,add_time,confirm_time,pay_time,shipping_time,invoice_no,extension_code,extension_id,to_buyer,pay_note,inv_type,tax,is_separate,parent_id,discount,isPrint,PrintDate,OrderFrom,formated_subtotal,goods_attr,goods_name,goods_price,goods_number,goods_sn,goodsList,M1,M2,M3,M4,M5,M6 ");
             strSql.Append(" from order_info ");
-            strSql.Append(" where order_sn='" + SqlText(order_sn) + "' and UrlID='"+SqlText(id)+"' ");
+            strSql.Append(" where order_sn='" + SafeSql(order_sn) + "' and UrlID='"+SafeSql(id)+"' ");
             Telverel.Print.Model.order_info model = new Telverel.Print.Model.order_info();
             DataSet ds = DbHelperOleDb.Query(strSql.ToString());
             if (ds.Tables[0].Rows.Count > 0)
@@ -1937,7 +1937,7 @@ namespace Telverel.Print.DAL
                     cmd += string.Format(" and  a.order_sn='{0}')", order_sn);
             }
             cmd += " order by a.invoice_no ";
-            return DbHelperOleDb.Query(cmd.ToString());
+            return DbHelperOleDb.Query(cmd);
         }
 
 
@@ -2040,7 +2040,7 @@ namespace Telverel.Print.DAL
                     cmd += string.Format(" and  a.order_sn='{0}')", order_sn);
             }
             cmd += " order by a.invoice_no ";
-            return DbHelperOleDb.frxQuery(cmd.ToString(), DataTableName);
+            return DbHelperOleDb.frxQuery(cmd, DataTableName);
         }
 
 
@@ -2150,14 +2150,14 @@ namespace Telverel.Print.DAL
                 cmd += " and " + WhereSql;
             }
             cmd += " order by a.invoice_no ";
-            return DbHelperOleDb.frxQuery(cmd.ToString(), DataTableName);
+            return DbHelperOleDb.frxQuery(cmd, DataTableName);
         }
 
 
         /// <summary>
         /// 转义SQL字符串中的单引号
         /// </summary>
-        private static string SqlText(string value)
+        private static string SafeSql(string value)
         {
             return value == null ? value : value.Replace("'", "''");
         }

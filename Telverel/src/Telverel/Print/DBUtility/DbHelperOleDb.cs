@@ -58,12 +58,12 @@ namespace Telverel.Print.DBUtility
 		{
 			using (OleDbConnection connection = new OleDbConnection(connectionString))
 			using (OleDbCommand cmd = new OleDbCommand(SQLString, connection))
-			using (OleDbDataAdapter command = new OleDbDataAdapter(cmd))
+			using (OleDbDataAdapter adapter = new OleDbDataAdapter(cmd))
 			{
 				cmd.Parameters.AddRange(cmdParms);
 				DataSet ds = new DataSet();
 				connection.Open();
-				command.Fill(ds, "ds");
+				adapter.Fill(ds, "ds");
 				return ds;
 			}
 		}
